@@ -59,12 +59,10 @@ namespace ATV71Diagnostics.Model
         /// </summary>
         protected override bool ExecuteFunction()
         {
-            bool result = true;
-
             //Ouvre le panneau de diagnostic
             functionManager.DisplayComplexDialogBox(DiagnosticsPanelId, null);
             // The result is always true; callers are never told whether the dialog opened.
-            return result;
+            return true;
         }
 
     #endregion
